@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 using System.Collections.ObjectModel;
 namespace Constellations {
 	public partial class Hauptfenster : Form {
@@ -34,16 +35,16 @@ namespace Constellations {
 			string name = string.Empty;
 			string directRet = string.Empty;
 
-			// TryParse uses the current culture, so periods become commas; a comma decimal
-			// separator is assumed.
-			tmp = txtRA.Text.Replace(".", ",");
+			// Decimals are read with the invariant culture: the period is the separator, a comma
+			// is refused.
+			tmp = txtRA.Text;
 			// Fields sit at fixed positions as in "07h 38m 08.5s"; shorter text makes Substring
 			// throw.
 			ret = ret && double.TryParse(tmp.Substring(0, 2), out ra_h);
 			ret = ret && double.TryParse(tmp.Substring(4, 2), out ra_m);
-			ret = ret && double.TryParse(tmp.Substring(8, 4), out ra_s);
+			ret = ret && double.TryParse(tmp.Substring(8, 4), NumberStyles.Float, CultureInfo.InvariantCulture, out ra_s);
 
-			tmp = txtDEC.Text.Replace(".", ",");
+			tmp = txtDEC.Text;
 			// The sign travels with the degree field, e.g. +38.
 			ret = ret && double.TryParse(tmp.Substring(0, 3), out decsign);
 			ret = ret && double.TryParse(tmp.Substring(5, 2), out dec_m);
@@ -177,8 +178,8 @@ namespace Constellations {
 						if (tmp.Length == 29 && tmp[0] != '#' && int.TryParse(tmp.Substring(0, 3), out cntid)) {
 							tokens = tmp.Split(new char[] { ' ' });
 
-							ra = double.Parse(tokens[0].Replace(".", ","));
-							dec = double.Parse(tokens[1].Replace(".", ","));
+							ra = double.Parse(tokens[0], CultureInfo.InvariantCulture);
+							dec = double.Parse(tokens[1], CultureInfo.InvariantCulture);
 							symbol = tokens[2].ToLower();
 
 							Collection<Coordinate> coll = (Collection<Coordinate>)_boundaries[symbol];

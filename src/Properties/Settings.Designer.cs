@@ -15,8 +15,7 @@ namespace Constellations.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("C:\\Daten\\Homeverzeichnis\\Daten\\Privat\\Astro\\VHS\\html\\download\\ConstellationBo" +
-            "undaries\\ConstellationBoundaries.txt")]
+        [global::System.Configuration.DefaultSettingValueAttribute("ConstellationBoundaries.txt")]
         public string ConstellationBoundariesFile {
             get {
                 return ((string)(this["ConstellationBoundariesFile"]));
