@@ -36,6 +36,7 @@ namespace Constellations {
 		[InlineData("20h 41m 25.9s", "+45° 16' 49\"", "is in Constellation 'cyg;'.")]
 		[InlineData("06h 45m 08.9s", "-16° 42' 58\"", "is in Constellation 'cma;'.")]
 		[InlineData("22h 57m 39.0s", "-29° 37' 20\"", "is in Constellation 'psa;'.")]
+		[InlineData("04h 00m 00.0s", "+00° 45' 00\"", "is in Constellation 'tau;'.")]
 		[InlineData("02h 31m 49.1s", "+89° 15' 51\"", "not found.")]
 		public void SearchReportsConstellation(string ra, string dec, string expected) {
 			Assert.Equal(string.Format("Coordinate RA=[{0}] DEC=[{1}] {2}", ra, dec, expected) + Environment.NewLine, Search(ra, dec));
