@@ -38,13 +38,15 @@ namespace Constellations {
 			// Decimals are read with the invariant culture: the period is the separator, a comma
 			// is refused.
 			tmp = txtRA.Text;
-			// Fields sit at fixed positions as in "07h 38m 08.5s"; shorter text makes Substring
-			// throw.
+			// Fields sit at fixed positions as in "07h 38m 08.5s"; shorter text is refused like
+			// text that does not parse.
+			ret = ret && tmp.Length >= 12;
 			ret = ret && double.TryParse(tmp.Substring(0, 2), out ra_h);
 			ret = ret && double.TryParse(tmp.Substring(4, 2), out ra_m);
 			ret = ret && double.TryParse(tmp.Substring(8, 4), NumberStyles.Float, CultureInfo.InvariantCulture, out ra_s);
 
 			tmp = txtDEC.Text;
+			ret = ret && tmp.Length >= 10;
 			// The degree field carries the sign, e.g. +38; the sign is read from its first
 			// character, so -00 stays negative.
 			ret = ret && double.TryParse(tmp.Substring(0, 3), out decsign);
@@ -63,6 +65,8 @@ namespace Constellations {
 
 				if (ret) {
 					directRet = string.Format("Coordinate RA=[{0}] DEC=[{1}] is in Constellation '{2}'.", txtRA.Text, txtDEC.Text, name);
+				} else if (!_constellationsLoaded) {
+					directRet = string.Format("Constellation boundaries could not be loaded from [{0}].", Properties.Settings.Default.ConstellationBoundariesFile);
 				} else {
 					directRet = string.Format("Coordinate RA=[{0}] DEC=[{1}] not found.", txtRA.Text, txtDEC.Text);
 				}
@@ -169,11 +173,12 @@ namespace Constellations {
 			int cntid = int.MinValue;
 			double ra = double.NaN;
 			double dec = double.NaN;
+			StreamReader sr = null;
 
 			if (!_constellationsLoaded) {
 				try {
 					_boundaries = new Hashtable();
-					StreamReader sr = new StreamReader(Properties.Settings.Default.ConstellationBoundariesFile);
+					sr = new StreamReader(Properties.Settings.Default.ConstellationBoundariesFile);
 					while (!sr.EndOfStream) {
 						tmp = sr.ReadLine();
 						if (tmp.Length == 29 && tmp[0] != '#' && int.TryParse(tmp.Substring(0, 3), out cntid)) {
@@ -192,11 +197,14 @@ namespace Constellations {
 							coll.Add(coordinate);
 						}
 					}
-					sr.Close();
 					_constellationsLoaded = true;
 					ret = true;
 				} catch (Exception) {
 					ret = false;
+				} finally {
+					if (sr != null) {
+						sr.Close();
+					}
 				}
 			} else {
 				ret = true;

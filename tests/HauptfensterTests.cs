@@ -42,9 +42,11 @@ namespace Constellations {
 			Assert.Equal(string.Format("Coordinate RA=[{0}] DEC=[{1}] {2}", ra, dec, expected) + Environment.NewLine, Search(ra, dec));
 		}
 
-		[Fact]
-		public void SearchWithUnparsableFieldAppendsNothing() {
-			Assert.Equal(string.Empty, Search("0xh 38m 08.5s", "+38° 52' 57\""));
+		[Theory]
+		[InlineData("0xh 38m 08.5s", "+38° 52' 57\"")]
+		[InlineData("07h 38m 08s", "+38° 52' 57\"")]
+		public void SearchWithUnparsableFieldAppendsNothing(string ra, string dec) {
+			Assert.Equal(string.Empty, Search(ra, dec));
 		}
 		#endregion
 	}
