@@ -27,7 +27,7 @@ namespace Constellations {
 			double ra_h = double.NaN;
 			double ra_m = double.NaN;
 			double ra_s = double.NaN;
-			double decsign = double.NaN;
+			double dec_d = double.NaN;
 			double dec_m = double.NaN;
 			double dec_s = double.NaN;
 			bool ret = true;
@@ -49,14 +49,14 @@ namespace Constellations {
 			ret = ret && tmp.Length >= 10;
 			// The degree field carries the sign, e.g. +38; the sign is read from its first
 			// character, so -00 stays negative.
-			ret = ret && double.TryParse(tmp.Substring(0, 3), out decsign);
+			ret = ret && double.TryParse(tmp.Substring(0, 3), out dec_d);
 			ret = ret && double.TryParse(tmp.Substring(5, 2), out dec_m);
 			ret = ret && double.TryParse(tmp.Substring(8, 2), out dec_s);
 
 			if (ret) {
 				// Hours to degrees, e.g. (7 + 38/60 + 8.5/3600) × 15 ≈ 114.535.
 				ras = (ra_h + ra_m / 60.0 + ra_s / 3600.0) * 15.0;
-				decs = (tmp[0] == '-' ? -1.0 : 1.0) * (Math.Abs(decsign) + dec_m / 60.0 + dec_s / 3600.0);
+				decs = (tmp[0] == '-' ? -1.0 : 1.0) * (Math.Abs(dec_d) + dec_m / 60.0 + dec_s / 3600.0);
 
 				// The ray end lies just outside RA 0..360 and past the opposite pole; RA 114.5,
 				// DEC 38.9 gives (361, -91).
