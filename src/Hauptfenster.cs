@@ -83,13 +83,13 @@ namespace Constellations {
 		bool FindConstellation(double ra, double dec, ref string name) {
 			bool ret = false;
 			Coordinate c = new Coordinate(ra, dec);
-			int index = 0;
+			int crossings = 0;
 
 			if (LoadConstellationBoundaries()) {
 				foreach (string key in _boundaries.Keys) {
-					index = TestCoordinate(c, (Collection<Coordinate>)_boundaries[key]);
+					crossings = TestCoordinate(c, (Collection<Coordinate>)_boundaries[key]);
 					// An odd crossing count means inside; umi and oct are never reported.
-					if (index % 2 == 1 && key != "umi" && key != "oct") {
+					if (crossings % 2 == 1 && key != "umi" && key != "oct") {
 						name += key;
 						name += ";";
 						ret = true;
